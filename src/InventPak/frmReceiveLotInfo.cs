@@ -182,7 +182,7 @@ namespace InventPak
 
             try
             {
-                using (SqlConnection con = new SqlConnection(Settings.Default.MainConn))
+                using (SqlConnection con = new SqlConnection(Properties.Settings.Default.MainConn))
                 {
                     SqlCommand cmd = new SqlCommand(sqlStr, con);
 

@@ -73,7 +73,7 @@ namespace InventPak
 
       try
       {
-        using (SqlConnection conn = new SqlConnection(Settings.Default.MainConn))
+        using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.MainConn))
         {
           string sql = "select pflr.id As [pflrid], invt.po_num AS [PO Number], invt.item_code As [Item Code], " +
                        "invt.descr As [Description], " +

@@ -278,7 +278,7 @@ namespace InventPak
                     }
                     if (!testOnly)
                     {
-                        DeductInventory(wstmt1.ifetch("pid"), wstmt1.fetch("fg_code"));
+                        DeductInventory(wstmt1.ifetch("id"), wstmt1.fetch("fg_code"));
                     }
                     lineRows = wstmt1.dbSkip();
                 }

@@ -55,7 +55,10 @@ namespace InventPak.Tests
       if (answers.Count > 0)
       {
         seen.Add(top);
-        answers.Dequeue()(top);
+        // Posted, not run in Tick: Mono fires no Tick while one runs, so a dialog the handler
+        // opens (a message box after OK) could never be answered.
+        Action<Form> handler = answers.Dequeue();
+        marshal.BeginInvoke((MethodInvoker)(() => handler(top)));
         return;
       }
       if (waitingSince == DateTime.MaxValue)

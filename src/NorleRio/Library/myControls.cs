@@ -24,6 +24,8 @@ namespace NorleRio.Library
 		{
 			ChkRadImages = new ImageList();
 			ChkRadImages.TransparentColor = Color.Transparent;
+			// The four check/radio images are missing art: blank placeholders stand in for them.
+			for (int i = 0; i < 4; i++) ChkRadImages.Images.Add(new Bitmap(16, 16));
 			ChkRadImages.Images.SetKeyName(0, "rbutton_off.png");
 			ChkRadImages.Images.SetKeyName(1, "rbutton_on.png");
 			ChkRadImages.Images.SetKeyName(2, "checkbox_off.png");

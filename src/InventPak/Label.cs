@@ -22,6 +22,10 @@ namespace InventPak
 
     private static PrintPageEventArgs eArgs;
 
+    // Mono's libgdiplus draws printed text 100/72 too large and too far out (as if the page's
+    // 1/100 in units were points), so Text scales it back there; lines and images are right.
+    private static readonly float textScale = Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
+
     private static int leftMargin = 0;
     private static int topMargin = 0;
 
@@ -47,7 +51,8 @@ namespace InventPak
       pd              = new PrintDocument();
       Label.leftMargin = Settings.Default.LeftMargin;
       Label.topMargin  = Settings.Default.TopMargin;
-      pd.PrinterSettings.PrinterName      = printerName;
+      // An empty setting means the default printer (Mono refuses an empty printer name).
+      if (printerName != String.Empty) pd.PrinterSettings.PrinterName = printerName;
       pd.PrintPage                       += handler;
       pd.DefaultPageSettings.Landscape    = landScape;
       // Counts of zero or less are raised to one copy; int counts above short range wrap when the
@@ -155,14 +160,20 @@ namespace InventPak
     /// </summary>
     private static void Text(int x, int y, String s, params Object[] args)
     {
+      System.Drawing.Drawing2D.GraphicsState state = eArgs.Graphics.Save();
+      eArgs.Graphics.ScaleTransform(textScale, textScale);
 			eArgs.Graphics.DrawString(String.Format(s, args), defaultFont, Brushes.Black,
 																(float) (leftMargin + x), (float) (topMargin + y), new StringFormat());
+      eArgs.Graphics.Restore(state);
     }
 
     private static void Text(int x, int y, Font font, String s, params Object[] args)
     {
+      System.Drawing.Drawing2D.GraphicsState state = eArgs.Graphics.Save();
+      eArgs.Graphics.ScaleTransform(textScale, textScale);
       eArgs.Graphics.DrawString(String.Format(s, args), font, Brushes.Black,
                                 (float) (leftMargin + x), (float) (topMargin + y), new StringFormat());
+      eArgs.Graphics.Restore(state);
     }
 
     private static void Barcode(int x, int y, String data)

@@ -418,6 +418,8 @@ internal class Global
     return s;
   }
     
+  // Each sound is loaded before Play: Mono's Play reads the stream on another thread, after the
+  // using block has closed it, and the failure there ends the program.
   public static void PlaySound(int ndx)
   {
     switch (ndx)
@@ -426,6 +428,7 @@ internal class Global
         using (System.IO.Stream str = InventPak.Properties.Resources.LASER)
         {
           System.Media.SoundPlayer snd = new System.Media.SoundPlayer(str);
+          snd.Load();
           snd.Play();
         }
         break;
@@ -433,6 +436,7 @@ internal class Global
         using (System.IO.Stream str = InventPak.Properties.Resources.vrerror)
         {
           System.Media.SoundPlayer snd = new System.Media.SoundPlayer(str);
+          snd.Load();
           snd.Play();
         }
         break;
@@ -440,6 +444,7 @@ internal class Global
         using (System.IO.Stream str = InventPak.Properties.Resources.Windows_Notify_Email)
         {
           System.Media.SoundPlayer snd = new System.Media.SoundPlayer(str);
+          snd.Load();
           snd.Play();
         }
         break;

@@ -9,7 +9,7 @@ bash stubs/printer/start.sh  # label printer stand-in: CUPS + cups-pdf queue "La
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
   if ! xdpyinfo >/dev/null 2>&1 && ! pgrep -f "Xvfb :99" >/dev/null; then
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    setsid Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
     sleep 2
   fi
 fi

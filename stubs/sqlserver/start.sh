@@ -35,7 +35,7 @@ if ! pgsu "psql -qtAc \"SELECT 1 FROM pg_database WHERE datname='inventpak'\"" |
 fi
 
 if ! listening "$PORT"; then
-  nohup $PY "$HERE/tds_server.py" --port "$PORT" >>"$LOG" 2>&1 &
+  setsid nohup $PY "$HERE/tds_server.py" --port "$PORT" >>"$LOG" 2>&1 &
   i=0; until listening "$PORT"; do i=$((i+1)); [ $i -gt 60 ] && { echo "stand-in did not start, see $LOG" >&2; exit 1; }; sleep 0.5; done
 fi
 

@@ -58,7 +58,15 @@ namespace InventPak.Tests
         // Posted, not run in Tick: Mono fires no Tick while one runs, so a dialog the handler
         // opens (a message box after OK) could never be answered.
         Action<Form> handler = answers.Dequeue();
-        marshal.BeginInvoke((MethodInvoker)(() => handler(top)));
+        marshal.BeginInvoke((MethodInvoker)(() =>
+        {
+          try { handler(top); }
+          catch (Exception e)
+          {
+            unexpected.Add("answer failed on " + top.GetType().Name + ": " + e.Message);
+            top.DialogResult = DialogResult.Cancel;
+          }
+        }));
         return;
       }
       if (waitingSince == DateTime.MaxValue)

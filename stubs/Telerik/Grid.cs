@@ -150,7 +150,7 @@ namespace Telerik.WinControls.UI
 	// DataBindingComplete follows every DataSource assignment; columns are generated from the table.
 	public class RadGridView : DataGridView
 	{
-		bool bound;
+		bool bound, fit;
 		public RadGridView()
 		{
 			AllowUserToAddRows = false;
@@ -195,7 +195,21 @@ namespace Telerik.WinControls.UI
 		public bool AutoSizeRows { get { return AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None; } set { AutoSizeRowsMode = value ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None; } }
 		public bool ShowGroupPanel { get; set; }
 		public void DisableGesture(GestureType gesture) { }
-		public void BestFitColumns() { AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
+		public void BestFitColumns()
+		{
+			fit = true;
+			AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+			if (CellFormatting == null && ViewCellFormatting == null) return;
+			// Mono measures without the font a formatting handler sets: widen columns to the formatted text.
+			foreach (DataGridViewRow r in base.Rows)
+				foreach (DataGridViewCell c in r.Cells) {
+					if (!c.OwningColumn.Visible) continue;
+					DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(c.ColumnIndex, r.Index, c.Value, typeof(string), new DataGridViewCellStyle(c.InheritedStyle));
+					OnCellFormatting(e);
+					int w = TextRenderer.MeasureText(Convert.ToString(e.Value), e.CellStyle.Font ?? Font).Width + 8;
+					if (c.OwningColumn.Width < w) c.OwningColumn.Width = w;
+				}
+		}
 		public void BeginUpdate() { SuspendLayout(); }
 		public void EndUpdate(bool performUpdate) { ResumeLayout(performUpdate); if (performUpdate) Refresh(); }
 
@@ -212,8 +226,18 @@ namespace Telerik.WinControls.UI
 			if (DataBindingComplete != null) DataBindingComplete(this, new GridViewBindingCompleteEventArgs());
 			if (ViewRowFormatting != null)
 				foreach (GridViewRowInfo r in Rows) ViewRowFormatting(this, new RowFormattingEventArgs(new GridRowElement(r)));
+			if (fit) BestFitColumns();   // Mono binds again when the handle is made, at default widths
 		}
 		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			Format(e);
+			// Mono draws nothing in a cell whose font is taller than its row: grow the row to fit.
+			if (e.RowIndex < 0 || e.RowIndex >= base.Rows.Count) return;
+			DataGridViewRow row = base.Rows[e.RowIndex];
+			int h = (e.CellStyle.Font ?? Font).Height + 8;
+			if (row.Height < h) row.Height = h;
+		}
+		void Format(DataGridViewCellFormattingEventArgs e)
 		{
 			base.OnCellFormatting(e);
 			if (e.RowIndex < 0 || e.ColumnIndex < 0 || (CellFormatting == null && ViewCellFormatting == null)) return;

@@ -224,7 +224,8 @@ namespace Telerik.WinControls.UI
 			if (VisualItemFormatting != null) VisualItemFormatting(this, new ListViewVisualItemEventArgs(v));
 			int i = -1;
 			if (v.Image != null) { images.Images.Add(v.Image); i = images.Images.Count - 1; }
-			base.Items.Add(new ListViewItem(item.Text, i));
+			// Mono lays out an item with empty text as wide as the whole view: a space keeps pictures side by side.
+			base.Items.Add(new ListViewItem(string.IsNullOrEmpty(item.Text) ? " " : item.Text, i));
 		}
 		internal void ClearView() { base.Items.Clear(); images.Images.Clear(); }
 		protected override void OnMouseClick(MouseEventArgs e)

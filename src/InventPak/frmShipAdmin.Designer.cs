@@ -239,6 +239,7 @@ namespace InventPak {
             // 
             // tmrRefreshCheck
             // 
+            this.tmrRefreshCheck.Enabled = true;
             this.tmrRefreshCheck.Interval = 10000;
             this.tmrRefreshCheck.Tick += new System.EventHandler(this.tmrRefreshCheck_Tick);
             // 

@@ -241,6 +241,7 @@ namespace InventPak
             // 
             // tmrRefreshCheck
             // 
+            this.tmrRefreshCheck.Enabled = true;
             this.tmrRefreshCheck.Interval = 20000;
             this.tmrRefreshCheck.Tick += new System.EventHandler(this.tmrRefreshCheck_Tick);
             // 

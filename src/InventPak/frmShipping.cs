@@ -706,7 +706,8 @@ namespace InventPak
 
         /// <summary>
         /// An order is deleted only while none of its ship rows has a pallet. A pallet is removed
-        /// on its own and its item recounted. Level-1 items cannot be deleted here.
+        /// on its own, its cases go back to its skid and its item is recounted. Level-1 items
+        /// cannot be deleted here.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -763,6 +764,7 @@ namespace InventPak
 
                         if (myMessageBox.Show(string.Format("Delete Skid #{0} of FG '{1}'?", sdInfo.SkidNo, sInfo.FGCode), "Delete Skid?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
+                            DeleteItem(stmt, sdInfo.Cases, sdInfo.Did);
                             stmt.DoSQLFormat("DELETE FROM ship_detail WHERE id = {0}", sdInfo.Id);
 
                             UpdateCaseCount(sInfo.Sid);

@@ -22,6 +22,7 @@ namespace InventPak.Tests
     private static readonly HashSet<Form> seen = new HashSet<Form>();
     private static readonly List<string> unexpected = new List<string>();
     private static DateTime waitingSince = DateTime.MaxValue;
+    private static bool hung;
 
     private static void Start()
     {
@@ -83,12 +84,20 @@ namespace InventPak.Tests
     public static void Run(Action action)
     {
       Start();
+      if (hung)
+        throw new Exception("The UI thread is still held by an earlier test");
       Exception error = null;
-      marshal.Invoke((MethodInvoker)(() =>
+      IAsyncResult done = marshal.BeginInvoke((MethodInvoker)(() =>
       {
         try { action(); }
         catch (Exception e) { error = e; }
       }));
+      // A test that never returns fails alone, and the ones after it fail at once.
+      if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(3)))
+      {
+        hung = true;
+        throw new TimeoutException("The test did not return within 3 minutes");
+      }
       string[] extra = unexpected.ToArray();
       int left = answers.Count;
       unexpected.Clear();

@@ -14,6 +14,8 @@ if [ -z "${DISPLAY:-}" ]; then
   fi
 fi
 [ "${1:-}" = "--services" ] && exit 0
+# Without a sound card, sounds go to ALSA's null device (stubs/sound).
+[ -e /proc/asound/cards ] || export ALSA_CONFIG_PATH=$PWD/stubs/sound/alsa.conf
 dotnet build src/InventPak -nologo -v q
 out=src/InventPak/bin
 [ -n "${BUILD_DIR:-}" ] && out=$BUILD_DIR/bin/InventPak

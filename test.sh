@@ -5,6 +5,7 @@ set -u
 cd "$(dirname "$0")"
 bash start.sh --services || exit 1
 export DISPLAY=${DISPLAY:-:99} MONO_IOMAP=all
+[ -e /proc/asound/cards ] || export ALSA_CONFIG_PATH=$PWD/stubs/sound/alsa.conf
 dotnet build tests/InventPak.Tests -nologo -v q || exit 1
 out=tests/InventPak.Tests/bin
 [ -n "${BUILD_DIR:-}" ] && out=$BUILD_DIR/bin/InventPak.Tests

@@ -20,8 +20,8 @@ namespace InventPak.Tests
 
     public FgLinesTests()
     {
-      if (Global.userList.Count == 0)
-        Global.userList.Add(new UserInfo(1, "tester", false));
+      Global.userList.Clear();
+      Global.userList.Add(new UserInfo(1, "tester", false));
       string fids = "SELECT id FROM fg_invent WHERE fg_code LIKE 'FG8%'";
       string invs = "SELECT id FROM invent WHERE lot_no BETWEEN 818100 AND 818199";
       Sql($"DELETE FROM fg_detail WHERE fg_invent_id IN ({fids})");

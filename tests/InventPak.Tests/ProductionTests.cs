@@ -19,8 +19,8 @@ namespace InventPak.Tests
     public ProductionTests()
     {
       Directory.CreateDirectory(Settings.DEFAULT_DATAPATH);   // as the main window does
-      if (Global.userList.Count == 0)
-        Global.userList.Add(new UserInfo(1, "tester", false));
+      Global.userList.Clear();
+      Global.userList.Add(new UserInfo(1, "tester", false));
     }
 
     static object Sql(string sql)

@@ -18,8 +18,8 @@ namespace InventPak.Tests
   {
     public ShippingTests()
     {
-      if (Global.userList.Count == 0)
-        Global.userList.Add(new UserInfo(1, "tester", false));
+      Global.userList.Clear();
+      Global.userList.Add(new UserInfo(1, "tester", false));
       string ships = "SELECT id FROM ship WHERE order_no LIKE 'SO9%'";
       Sql($"DELETE FROM ship_detail WHERE ship_id IN ({ships})");
       Sql("DELETE FROM ship WHERE order_no LIKE 'SO9%'");

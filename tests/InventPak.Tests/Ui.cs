@@ -20,6 +20,7 @@ namespace InventPak.Tests
     private static Control marshal;
     private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
     private static readonly HashSet<Form> seen = new HashSet<Form>();
+    private static readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
     private static readonly List<string> unexpected = new List<string>();
     private static DateTime waitingSince = DateTime.MaxValue;
     private static bool hung;
@@ -51,6 +52,14 @@ namespace InventPak.Tests
       if (top == null)
       {
         waitingSince = DateTime.MaxValue;
+        // A dialog still open 5 s after its answer returned would hold the test for ever.
+        Form left = answered.Where(p => p.Key.Visible && (DateTime.Now - p.Value).TotalSeconds > 5).Select(p => p.Key).LastOrDefault();
+        if (left != null)
+        {
+          answered.Remove(left);
+          unexpected.Add(left.GetType().Name + " stayed open after its answer: " + Texts(left));
+          left.DialogResult = DialogResult.Cancel;
+        }
         return;
       }
       if (answers.Count > 0)
@@ -67,6 +76,7 @@ namespace InventPak.Tests
             unexpected.Add("answer failed on " + top.GetType().Name + ": " + e.Message);
             top.DialogResult = DialogResult.Cancel;
           }
+          answered[top] = DateTime.Now;
         }));
         return;
       }

@@ -22,6 +22,7 @@ namespace InventPak.Tests
     {
       Global.userList.Clear();
       Global.userList.Add(new UserInfo(1, "tester", false));
+      Global.LastUserId = 0;
       string fids = "SELECT id FROM fg_invent WHERE fg_code LIKE 'FG8%'";
       string invs = "SELECT id FROM invent WHERE lot_no BETWEEN 818100 AND 818199";
       Sql($"DELETE FROM fg_detail WHERE fg_invent_id IN ({fids})");

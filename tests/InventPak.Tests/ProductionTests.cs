@@ -21,6 +21,7 @@ namespace InventPak.Tests
       Directory.CreateDirectory(Settings.DEFAULT_DATAPATH);   // as the main window does
       Global.userList.Clear();
       Global.userList.Add(new UserInfo(1, "tester", false));
+      Global.LastUserId = 0;
     }
 
     static object Sql(string sql)

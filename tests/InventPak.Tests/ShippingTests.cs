@@ -20,6 +20,7 @@ namespace InventPak.Tests
     {
       Global.userList.Clear();
       Global.userList.Add(new UserInfo(1, "tester", false));
+      Global.LastUserId = 0;
       string ships = "SELECT id FROM ship WHERE order_no LIKE 'SO9%'";
       Sql($"DELETE FROM ship_detail WHERE ship_id IN ({ships})");
       Sql("DELETE FROM ship WHERE order_no LIKE 'SO9%'");

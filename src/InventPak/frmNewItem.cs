@@ -44,8 +44,7 @@ namespace InventPak
         using (SqlConnection con = new SqlConnection(Properties.Settings.Default.MainConn))
         {
           con.Open();
-          // Lot numbers have six digits and follow the highest one given so far.
-          int lot = Math.Max(99999, Convert.ToInt32(new SqlCommand("SELECT COALESCE(MAX(lot_no), 0) FROM invent", con).ExecuteScalar())) + 1;
+          int lot = frmReceivePOList.LastLot(con) + 1;
           SqlCommand cmd = new SqlCommand("INSERT INTO invent (invent_po_id, trailer_id, po_num, supp_name, item_code, descr, qty, ord_date, weight_type, use_in_prod, lot_no) " +
             "SELECT id, trailer_id, po_num, supp_name, @item, @descr, @qty, " +
             "COALESCE((SELECT MIN(ord_date) FROM invent WHERE invent_po_id = @poId), GETDATE()), @wgt, @prod, @lot FROM invent_po WHERE id = @poId", con);

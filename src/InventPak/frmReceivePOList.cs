@@ -76,8 +76,7 @@ namespace InventPak
             cmd.Parameters.AddWithValue("@supp", suppNames[i]);
             cmd.ExecuteNonQuery();
             int poId = Convert.ToInt32(new SqlCommand("SELECT IDENT_CURRENT('invent_po')", con).ExecuteScalar());
-            // Lot numbers have six digits and follow the highest one given so far.
-            int lastLot = Math.Max(99999, Convert.ToInt32(new SqlCommand("SELECT COALESCE(MAX(lot_no), 0) FROM invent", con).ExecuteScalar()));
+            int lastLot = LastLot(con);
             cmd = new SqlCommand("INSERT INTO invent (invent_po_id, trailer_id, po_num, supp_name, item_code, descr, qty, ord_date, weight_type, use_in_prod, lot_no) " +
               "SELECT @poId, @trl, po_num, supp_name, item_code, descr, qty, ord_date, weight_type, use_in_prod, @lot + ROW_NUMBER() OVER (ORDER BY id) " +
               "FROM po WHERE po_num = @po AND " + OpenLines, con);
@@ -95,6 +94,14 @@ namespace InventPak
       {
         RadMessageBox.Show(ex.Message);
       }
+    }
+
+    /// <summary>
+    /// Lot numbers have six digits and follow the highest one given so far.
+    /// </summary>
+    internal static int LastLot(SqlConnection con)
+    {
+      return Math.Max(99999, Convert.ToInt32(new SqlCommand("SELECT COALESCE(MAX(lot_no), 0) FROM invent", con).ExecuteScalar()));
     }
   }
 }

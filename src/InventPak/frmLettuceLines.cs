@@ -479,8 +479,8 @@ namespace InventPak
         }
 
         /// <summary>
-        /// Deletes the floor row and clears to_prod so the skid can be sent to a line again. The
-        /// ids are read before the confirmation prompt.
+        /// Deletes the floor row, gives its cases and weight left back to the skid and clears to_prod
+        /// so the skid can be sent to a line again. The ids are read before the confirmation prompt.
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
@@ -495,15 +495,17 @@ namespace InventPak
                 SqlStmt stmt = Global.GetStmt();
                 try
                 {
-                    stmt.DoSQLFormat("SELECT invent_id, invent_det_id FROM prod_floor WHERE id = {0}", pflrId);
+                    stmt.DoSQLFormat("SELECT invent_id, invent_det_id, cases_left, wgt_left FROM prod_floor WHERE id = {0}", pflrId);
                     int invDetID = stmt.ifetch("invent_det_id");
                     int invID = stmt.ifetch("invent_id");
+                    int casesLeft = stmt.ifetch("cases_left");
+                    double wgtLeft = stmt.dfetch("wgt_left");
 
                     tmrHide.Enabled = false;
                     if (myMessageBox.Show(string.Format("Remove '{0}' from line #{1}?", desc, line), "Remove Item", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         stmt.DoSQLFormat("DELETE FROM prod_floor WHERE id = {0}", pflrId);
-                        stmt.DoSQLFormat("UPDATE invent_detail SET to_prod = null WHERE id = {0}", invDetID);
+                        stmt.DoSQLFormat("UPDATE invent_detail SET to_prod = null, cases_left = cases_left + {1}, wgt_left = wgt_left + {2} WHERE id = {0}", invDetID, casesLeft, wgtLeft);
                         Global.NextSequence(string.Format("ref_line_seq_{0}", line));
                         RefreshGrid(line);
                     }

@@ -242,7 +242,7 @@ namespace InventPak
                 {
                     foreach(RadTreeNode node in trvPO.Nodes)
                     {
-                        if ((string)node.Tag == frm.txtNum.Text)
+                        if (((POInfo)node.Tag).PoNum == frm.txtNum.Text)
                         {
                             node.Selected = true;
                             break;

@@ -297,8 +297,8 @@ namespace InventPak
 
         #region User Interface Stuff
         /// <summary>
-        /// Closed runs and the skids under them are drawn in red. Font and extra height are set
-        /// again on each formatting pass.
+        /// Closed runs and the skids under them are drawn in red, open ones in the tree's colour. Font
+        /// and extra height are set again on each formatting pass.
         /// </summary>
         private void trvTrailers_NodeFormatting(object sender, TreeNodeFormattingEventArgs e)
         {
@@ -307,12 +307,16 @@ namespace InventPak
                 FGInfo pinfo = (FGInfo)e.NodeElement.Data.Tag;
                 if (!pinfo.Open)
                     e.NodeElement.ContentElement.ForeColor = System.Drawing.Color.Red;
+                else
+                    e.NodeElement.ContentElement.ResetValue(LightVisualElement.ForeColorProperty, ValueResetFlags.Local);
             }
             else
             {
                 FGDetailInfo dinfo = (FGDetailInfo)e.NodeElement.Data.Tag;
                 if (!dinfo.Open)
                     e.NodeElement.ContentElement.ForeColor = System.Drawing.Color.Red;
+                else
+                    e.NodeElement.ContentElement.ResetValue(LightVisualElement.ForeColorProperty, ValueResetFlags.Local);
             }
 
             e.NodeElement.ContentElement.Font = grdFont;
@@ -499,7 +503,7 @@ namespace InventPak
                             stmt.Close();
                         }
 
-                        RefreshTree(line, 0, dinfo.Fid);
+                        RefreshTree(line, 0, pinfo.Pid);
                     }
                 }
             }
@@ -629,6 +633,8 @@ namespace InventPak
                                 h.Add("wgt", wgt);
 
                                 stmt.DoSQL(h.BuildUpdate("UPDATE fg_detail", string.Format("WHERE id = {0}", dinfo.Id)));
+                                // The run totals follow the new count, as on skid delete.
+                                frmAddSkid.CalcSum(dinfo.Id, pinfo);
                                 // The label is reprinted before the refresh because the printed
                                 // case count and weight have changed.
                                 Label.FGLabel("FG Label", dinfo.Id, 1);

@@ -203,8 +203,10 @@ namespace InventPak
                             // Add a new line to the queue
                             qry.DoSQLFormat(
                                 "INSERT INTO prod_floor (invent_det_id, invent_id, case_type, user_name, scan_date, line_no, wgt_left, cases_left) " +
-                                "SELECT invent_det_id, invent_id, case_type, '{3}', GETDATE(), line_no, {1}, {2} FROM prod_floor WHERE id = {0}",
+                                "SELECT invent_det_id, invent_id, case_type, '{3}', GETDATE(), line_no, {1}, {2} FROM prod_floor WHERE id = {0}; SELECT SCOPE_IDENTITY() As newid",
                                 id, newWgtLeft, newCasesLeft, SqlHelper.FixUp(Global.userList[Global.LastUserId].UserName));
+                            // The remainder row left on the source line is the new record now.
+                            ((DataRowView)row.DataBoundItem).Row["plineid"] = qry.ifetch("newid");
                             ((DataRowView)row.DataBoundItem).Row["Cases"] = newCasesLeft;
                             ((DataRowView)row.DataBoundItem).Row["Weight"] = newWgtLeft;
                         }

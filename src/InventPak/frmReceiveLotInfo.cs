@@ -526,7 +526,14 @@ namespace InventPak
         {
             SqlStmt stmt = Global.GetStmt();
 
+            // The pictures of the last refresh are decoded anew below, so the old ones are freed.
+            List<ListViewDataItem> oldItems = new List<ListViewDataItem>(lstPics.Items);
             lstPics.Items.Clear();
+            foreach (ListViewDataItem oldItem in oldItems)
+            {
+                oldItem.Image.Dispose();
+                ((Image)oldItem.Tag).Dispose();
+            }
             lstPics.BeginUpdate();
 
             try
@@ -545,7 +552,7 @@ namespace InventPak
 
                     // Tag keeps a separate decoded image, and that copy is what GetImageForm
                     // passes on.
-                    newItem.Tag = Image.FromStream(ms); // original image
+                    newItem.Tag = Image.FromStream(new MemoryStream(imgData)); // original image
 
                     lstPics.Items.Add(newItem);
 
@@ -598,23 +605,33 @@ namespace InventPak
 
                             try
                             {
-                                // delete invent images
-
-                                stmt.DoSQLFormat("DELETE FROM invent_images WHERE invent_id = {0}", lotInfo.InventId);
-
-                                foreach (ListViewDataItem lvi in frm.lstPics.Items)
+                                // The delete and the inserts are one transaction, so a failed
+                                // insert keeps the stored images.
+                                using (SqlConnection con = new SqlConnection(Properties.Settings.Default.MainConn))
                                 {
-                                    Bitmap poImage = (Bitmap)lvi.Tag;
+                                    // Close rolls the transaction back when a statement fails.
+                                    con.Open();
+                                    SqlTransaction tran = con.BeginTransaction();
 
-                                    // save invent images
+                                    // delete invent images
+
+                                    new SqlCommand(string.Format("DELETE FROM invent_images WHERE invent_id = {0}", lotInfo.InventId), con, tran).ExecuteNonQuery();
+
+                                    foreach (ListViewDataItem lvi in frm.lstPics.Items)
+                                    {
+                                        Bitmap poImage = (Bitmap)lvi.Tag;
+
+                                        // save invent images
 
 
-                                    ins.Clear();
+                                        ins.Clear();
 
-                                    ins.Add("invent_id", lotInfo.InventId);
-                                    ins.Add("pict_image", ImageToByte(poImage));
+                                        ins.Add("invent_id", lotInfo.InventId);
+                                        ins.Add("pict_image", ImageToByte(poImage));
 
-                                    stmt.DoSQL(ins.BuildInsert("INSERT INTO invent_images"));
+                                        new SqlCommand(ins.BuildInsert("INSERT INTO invent_images"), con, tran).ExecuteNonQuery();
+                                    }
+                                    tran.Commit();
                                 }
                             }
                             catch (Exception ex)

@@ -30,7 +30,12 @@ namespace Telerik.WinControls
 		public Padding Margin { get; set; }
 		public string Text { get { return text; } set { text = value ?? ""; OnChanged(); } }
 		public ElementVisibility Visibility { get { return visibility; } set { visibility = value; OnChanged(); } }
+		// A local value reset leaves the colour to the hosting control.
+		public void ResetValue(RadProperty property, ValueResetFlags flags) { if (property == UI.LightVisualElement.ForeColorProperty) ForeColor = Color.Empty; }
 	}
+
+	public class RadProperty { }
+	public enum ValueResetFlags { Local }
 
 	public class RootRadElement : RadElement
 	{

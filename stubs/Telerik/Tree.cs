@@ -24,7 +24,8 @@ namespace Telerik.WinControls.UI
 	}
 
 	public class ExpanderItem : RadElement { public Image SignImage { get; set; } }
-	public class TreeNodeContentElement : RadElement { }
+	public class LightVisualElement : RadElement { public static readonly RadProperty ForeColorProperty = new RadProperty(); }
+	public class TreeNodeContentElement : LightVisualElement { }
 	public class TreeNodeElement : RadElement
 	{
 		public RadTreeNode Data { get; internal set; }

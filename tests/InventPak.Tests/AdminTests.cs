@@ -132,9 +132,12 @@ namespace InventPak.Tests
       Skid(Lot(newer, 910001, true, false), 1);
       Lot(older, 910002, false, false);
       frmPOAdmin f = Open();
+      Ui.Answer(Type("Ok", "txtNum", "ADM-1"));
       Ui.Run(() =>
       {
         RadTreeView trv = Ui.Get<RadTreeView>(f, "trvPO");
+        Ui.Call(f, "btnFindPO_Click", null, EventArgs.Empty);
+        Assert.True(trv.Nodes[1].Selected);
         Assert.Equal(50, trv.Nodes.Count);
         Assert.Equal("PO No: ADM-2 ADM SUPPLY Order Date: May 02,2024", trv.Nodes[0].Text);
         Assert.StartsWith("PO No: ADM-1 ADM SUPPLY", trv.Nodes[1].Text);

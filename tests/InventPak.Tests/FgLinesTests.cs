@@ -198,6 +198,7 @@ namespace InventPak.Tests
       Assert.Equal(40, Int("SELECT case_skid FROM item_prefs WHERE fg_code = 'FG81'"));
       Assert.Equal(30, Int($"SELECT cases_left FROM fg_detail WHERE fg_invent_id = {fid} AND skid_no = 1"));
       Assert.Equal(375, Int($"SELECT wgt FROM fg_detail WHERE fg_invent_id = {fid} AND skid_no = 1"));
+      Assert.Equal(30, Int($"SELECT cases FROM fg_invent WHERE id = {fid}"));   // run totals follow
       Assert.Contains(seq.ToString("000000"), Printed(since, "SEQ#"));
 
       OnLine((f, trv) =>

@@ -230,7 +230,7 @@ namespace InventPak.Tests
         Select(grids[1], "Lot", "717110-2");
         Ui.Call(f, "btnRemove_Click", null, EventArgs.Empty);
         Assert.Equal("2,6,30,-", Floor(717110));
-        Assert.EndsWith(",-", Skid(717110, 2));
+        Assert.Equal("10,50,-", Skid(717110, 2));
 
         OnLine(717111, 1);   // put there by another screen
         Global.NextSequence("ref_line_seq_1");
@@ -248,7 +248,8 @@ namespace InventPak.Tests
       OnLine(717120, 200);
       OnLine(717121, 200);
       Ui.Answer(Ui.Press("Yes"), Ui.Press("No"), Ui.Press("OK", f => Ui.Get<RadTextBox>(f, "txtAmount").Text = "4"),
-        Ui.Press("OK", f => { Ui.Get<RadTextBox>(f, "txtCases").Text = "3"; Ui.Get<RadTextBox>(f, "txtWeight").Text = "12.5"; }));
+        Ui.Press("OK", f => { Ui.Get<RadTextBox>(f, "txtCases").Text = "3"; Ui.Get<RadTextBox>(f, "txtWeight").Text = "12.5"; }),
+        Ui.Press("Yes"));
       Ui.Run(() => WithForm(new frmProdTables(), f =>
       {
         var grids = Ui.Get<List<DragAndDropRadGrid>>(f, "grdViews");
@@ -268,6 +269,10 @@ namespace InventPak.Tests
         Ui.Call(line3, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 0));
         Assert.Equal("3,3,12.5,-", Floor(717120));
         Assert.Equal(3, (int)line3.Rows[0].Cells["Cases"].Value);
+
+        Select(recv, "Lot", "717121-1");   // the remainder left behind, moved whole
+        Assert.True(line3.DropRows(recv, 2));
+        Assert.Equal("3,4,20,-;3,6,30,-", Floor(717121));
 
         OnLine(717122, 200);
         Global.NextSequence("ref_floor_seq");

@@ -76,8 +76,8 @@ namespace InventPak
 
         /// <summary>
         /// Draws the raw materials of the bill of materials for the product on prod_line row pid
-        /// out of stock. It logs each draw in journal. Lots are taken oldest start_date first, and
-        /// within a lot by skid_no.
+        /// out of stock. It logs each draw in journal. The row's own lots are taken oldest
+        /// start_date first, and within a lot by skid_no.
         /// </summary>
         void DeductInventory(int pid, string fgCode)
         {
@@ -93,19 +93,21 @@ namespace InventPak
 
                 double figWeight = st.dfetch("wgt");
                 double fgPack = st.dfetch("fg_pack");
-                double pLineWt = st.dfetch("rm_qty");
                 int pLineCases = st.ifetch("cases");
-
-                string rmCode = st.fetch("rm_code");
-                string mUnit = st.fetch("unit_desc").ToUpper();
 
                 while (more == true)
                 {
+                    // Each bill-of-materials row is its own material, so its code, quantity and
+                    // unit are read for every row.
+                    double pLineWt = st.dfetch("rm_qty");
+                    string rmCode = st.fetch("rm_code");
+                    string mUnit = st.fetch("unit_desc").ToUpper();
+
                     // Lot numbers are gathered into a list first because invns is reused for the
                     // skid queries below. Reusing it would replace this result set while it is
                     // still being read.
                     List<int> lotList = new List<int>();
-                    bool j = invns.DoSQLFormat("SELECT lot_no FROM fg_line_lots WHERE rm_code = '{0}' ORDER BY start_date", SqlHelper.FixUp(rmCode));
+                    bool j = invns.DoSQLFormat("SELECT lot_no FROM fg_line_lots WHERE rm_code = '{0}' AND prod_line_id = {1} ORDER BY start_date", SqlHelper.FixUp(rmCode), pid);
                     while (j == true)
                     {
                         lotList.Add(invns.ifetch("lot_no"));
@@ -129,7 +131,7 @@ namespace InventPak
                                     wSql.Add("rm_code", rmCode);
                                     wSql.Add("lot_no", lotNo);
                                     wSql.Add("unit_desc", mUnit);
-                                    wSql.Add("eod_user", SqlHelper.FixUp(cboReceiver.Text));
+                                    wSql.Add("eod_user", cboReceiver.Text);
 
                                     int invDetId = invns.ifetch("invdid");
                                     double rmQty = invns.dfetch("wgt_left");
@@ -144,9 +146,9 @@ namespace InventPak
                                     if (rmQty < pLineWt)
                                     {
                                         amount2Take = rmQty;
-                                        pLineWt -= rmQty;
                                         extraField = ", to_prod = 1";
                                     }
+                                    pLineWt -= amount2Take;
                                     urst.DoSQLFormat("UPDATE invent_detail SET wgt_left = wgt_left - {1}{2} WHERE id = {0}", invDetId, amount2Take, extraField);
                                     wSql.Add("amount", amount2Take);
                                     wSql.Add("skid_no", invns.ifetch("skid_no"));
@@ -160,6 +162,11 @@ namespace InventPak
                                     AddError(string.Format("No material left for RM code {0} lot #{1} ", rmCode, lotNo));
                                     foreverLoop = false;
                                 }
+                            }
+                            // Once the need is met, no further lot is drawn from.
+                            if (pLineWt <= 0)
+                            {
+                                break;
                             }
                         }
                     }
@@ -183,6 +190,19 @@ namespace InventPak
             txtErrors.Text += err + "\r\n";
             // The text box is repainted right away, since the end-of-day run holds the UI thread.
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// DoSQLFormat that throws a database error, so the run stops there and reports it failed.
+        /// </summary>
+        bool DoChecked(SqlStmt stmt, string fmt, params object[] args)
+        {
+            bool rows = stmt.DoSQLFormat(fmt, args);
+            if (stmt.LastError != string.Empty)
+            {
+                throw new Exception(stmt.LastError);
+            }
+            return rows;
         }
 
         /// <summary>
@@ -213,8 +233,8 @@ namespace InventPak
         }
 
         /// <summary>
-        /// When testOnly is set, every write is skipped. The method returns true only when nothing
-        /// was added to txtErrors during the run.
+        /// When testOnly is set, every write is skipped. The method returns false when an error
+        /// stopped the run; lines added to txtErrors do not stop it.
         /// </summary>
         bool CompleteEndOfDay(bool testOnly)
         {
@@ -229,10 +249,10 @@ namespace InventPak
                 if (!testOnly)
                 {
                     // If the export flag is not set then set time per lot number
-                    bool more = wstmt1.DoSQL("SELECT pl.fg_invent_id FROM prod_line pl LEFT JOIN fg_invent fgi ON fgi.id = pl.fg_invent_id WHERE fgi.export_flag IS NULL");
+                    bool more = DoChecked(wstmt1, "SELECT pl.fg_invent_id FROM prod_line pl LEFT JOIN fg_invent fgi ON fgi.id = pl.fg_invent_id WHERE fgi.export_flag IS NULL");
                     while (more == true)
                     {
-                        wstmt3.DoSQLFormat("UPDATE fg_invent SET end_date = GETDATE(), export_flag = 1 WHERE id = {0}", wstmt1.ifetch("fg_invent_id"));
+                        DoChecked(wstmt3, "UPDATE fg_invent SET end_date = GETDATE(), export_flag = 1 WHERE id = {0}", wstmt1.ifetch("fg_invent_id"));
                         more = wstmt1.dbSkip();
                     }
                 }
@@ -240,7 +260,9 @@ namespace InventPak
                 // A single timestamp is used so every eod_lots row written in this run shares the
                 // same eod_date.
                 DateTime nowTime = DateTime.Now;
-                bool lineRows = wstmt1.DoSQL("SELECT pl.id, pl.fg_invent_id, pl.line_no, fg.fg_code, bomd.rm_code FROM prod_line As pl LEFT JOIN fg_invent As fg ON pl.fg_invent_id = fg.id " +
+                // The line query gives a row per raw material; each prod_line row is deducted once.
+                List<int> deducted = new List<int>();
+                bool lineRows = DoChecked(wstmt1, "SELECT pl.id, pl.fg_invent_id, pl.line_no, fg.fg_code, bomd.rm_code FROM prod_line As pl LEFT JOIN fg_invent As fg ON pl.fg_invent_id = fg.id " +
                     "LEFT JOIN bom_detail AS bomd ON bomd.fg_code = fg.fg_code WHERE pl.line_no != 200 ORDER BY pl.line_no");
                 while (lineRows == true)
                 {
@@ -249,7 +271,7 @@ namespace InventPak
                         "WHERE invent.item_code = '{0}' and pf.line_no = {1}", SqlHelper.FixUp(wstmt1.fetch("rm_code")), wstmt1.ifetch("line_no"));
                     if (!testOnly)
                     {
-                        bool floorRows = wstmt2.DoSQLFormat(query);
+                        bool floorRows = DoChecked(wstmt2, query);
                         while (floorRows == true)
                         {
                             wSql.Clear();
@@ -259,7 +281,7 @@ namespace InventPak
                             wSql.Add("line_no", wstmt1.ifetch("line_no"));
                             wSql.Add("lot_no", wstmt2.ifetch("lot_no"));
                             wSql.Add("skid_no", wstmt2.ifetch("skid_no"));
-                            wSql.Add("user_name", SqlHelper.FixUp(cboReceiver.Text));
+                            wSql.Add("user_name", cboReceiver.Text);
                             wSql.Add("fg_user", wstmt2.fetch("pf_user"));
                             wSql.Add("cases", wstmt2.ifetch("cases_left"));
                             wSql.Add("weight", wstmt2.dfetch("wgt_left"));
@@ -267,17 +289,18 @@ namespace InventPak
                             wSql.Add("eod_date", nowTime);
                             wSql.Add("fg_invent_id", wstmt1.ifetch("fg_invent_id"));
                             wSql.Add("exported", 0);
-                            wstmt3.DoSQL(wSql.BuildInsert("INSERT INTO eod_lots"));
+                            DoChecked(wstmt3, wSql.BuildInsert("INSERT INTO eod_lots"));
                             // Stamping end_date here keeps this floor row out of the leftover
                             // query further down, which selects only rows with a null end_date.
-                            wstmt3.DoSQLFormat("UPDATE prod_floor SET end_date = GETDATE() WHERE id = {0}", wstmt2.ifetch("pfid"));
+                            DoChecked(wstmt3, "UPDATE prod_floor SET end_date = GETDATE() WHERE id = {0}", wstmt2.ifetch("pfid"));
 
                             AddLotToFG(wstmt3, wstmt1.ifetch("fg_invent_id"), wstmt2.fetch("lot_no"));
                             floorRows = wstmt2.dbSkip();
                         }
                     }
-                    if (!testOnly)
+                    if (!testOnly && !deducted.Contains(wstmt1.ifetch("id")))
                     {
+                        deducted.Add(wstmt1.ifetch("id"));
                         DeductInventory(wstmt1.ifetch("id"), wstmt1.fetch("fg_code"));
                     }
                     lineRows = wstmt1.dbSkip();
@@ -286,7 +309,7 @@ namespace InventPak
                 if (!testOnly)
                 {
                     // Returns
-                    lineRows = wstmt1.DoSQL("SELECT * FROM prod_floor WHERE line_no = 200");
+                    lineRows = DoChecked(wstmt1, "SELECT * FROM prod_floor WHERE line_no = 200");
                     while (lineRows == true)
                     {
                         wSql.Clear();
@@ -295,7 +318,7 @@ namespace InventPak
                         // with 7.5 returned becomes 20.
                         wSql.Add("cases_left", string.Format("cases_left + {0}", wstmt1.ifetch("cases_left")), false);
                         wSql.Add("wgt_left", string.Format("wgt_left + {0}", wstmt1.dfetch("wgt_left")), false);
-                        wstmt3.DoSQLFormat(wSql.BuildUpdate("UPDATE invent_detail", string.Format("WHERE id = {0}", wstmt1.ifetch("invent_det_id"))));
+                        DoChecked(wstmt3, wSql.BuildUpdate("UPDATE invent_detail", string.Format("WHERE id = {0}", wstmt1.ifetch("invent_det_id"))));
                         lineRows = wstmt1.dbSkip();
                     }
                 }
@@ -305,7 +328,7 @@ namespace InventPak
                 string qus = "SELECT pf.invent_det_id, pf.user_name As pf_user, pf.cases_left, pf.wgt_left, pf.scan_date, invent.lot_no, invent.descr, invent.item_code, pf.line_no, invent_detail.skid_no, pf.returned " +
                   "FROM prod_floor As pf LEFT JOIN invent ON invent.id = pf.invent_id LEFT JOIN invent_detail ON invent_detail.id = pf.invent_det_id " +
                   " WHERE pf.end_date is null and pf.line_no != 200";
-                lineRows = wstmt1.DoSQL(qus);
+                lineRows = DoChecked(wstmt1, qus);
                 while (lineRows == true)
                 {
                     if (!testOnly)
@@ -317,14 +340,14 @@ namespace InventPak
                         wSql.Add("line_no", wstmt1.ifetch("line_no"));
                         wSql.Add("lot_no", wstmt1.ifetch("lot_no"));
                         wSql.Add("skid_no", wstmt1.ifetch("skid_no"));
-                        wSql.Add("user_name", SqlHelper.FixUp(cboReceiver.Text));
+                        wSql.Add("user_name", cboReceiver.Text);
                         wSql.Add("fg_user", wstmt1.fetch("pf_user"));
                         wSql.Add("start_date", wstmt1.dtfetch("scan_date"));
                         wSql.Add("eod_date", nowTime);
                         wSql.Add("cases", wstmt1.ifetch("cases_left"));
                         wSql.Add("weight", wstmt1.dfetch("wgt_left"));
                         wSql.Add("exported", 0);
-                        wstmt3.DoSQL(wSql.BuildInsert("INSERT INTO eod_lots"));
+                        DoChecked(wstmt3, wSql.BuildInsert("INSERT INTO eod_lots"));
                     }
                     lineRows = wstmt1.dbSkip();
                 }
@@ -333,16 +356,16 @@ namespace InventPak
                 {
                     // The deletes come only after every read of prod_line and prod_floor above,
                     // because those tables drive all the earlier steps.
-                    wstmt3.DoSQL("DELETE FROM prod_line");
-                    wstmt3.DoSQL("DELETE FROM prod_floor");
+                    DoChecked(wstmt3, "DELETE FROM prod_line");
+                    DoChecked(wstmt3, "DELETE FROM prod_floor");
 
                     // raw_mat 0 marks finished-goods rows, and 1 marks raw material. This insert
                     // must run before fg_line_lots is cleared on the next statement.
                     string query = "INSERT INTO eod_lots ( line_no, raw_mat, user_name, fg_user, fg_code, rm_code, lot_no, skid_no, start_date, eod_date, cases, weight, exported) ";
                     query += string.Format("SELECT fgi.line_no, 0, '{0}', fgl.user_name, fgi.fg_code, fgl.rm_code, fgl.lot_no, 0, fgl.start_date, {1}, fgi.cases, fgi.wgt, 0 FROM fg_line_lots fgl " +
                         "LEFT JOIN fg_invent fgi ON fgi.id = fgl.fg_invent_id", SqlHelper.FixUp(cboReceiver.Text), SqlHelper.timeStamp(nowTime, SqlHelper.dbType.SqlServer));
-                    wstmt3.DoSQL(query);
-                    wstmt3.DoSQL("DELETE FROM fg_line_lots");
+                    DoChecked(wstmt3, query);
+                    DoChecked(wstmt3, "DELETE FROM fg_line_lots");
 
                     Global.NextSequence("ref_all_lines");
                 }
@@ -350,6 +373,7 @@ namespace InventPak
             catch(Exception ex)
             {
                 RadMessageBox.Show(ex.Message);
+                return false;
             }
             finally
             {
@@ -358,7 +382,7 @@ namespace InventPak
                 wstmt3.Close();
             }
 
-            return txtErrors.Text.Length == 0;
+            return true;
         }
 
         private void cboReceiver_VisualListItemFormatting(object sender, VisualItemFormattingEventArgs args)
@@ -369,8 +393,12 @@ namespace InventPak
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            CompleteEndOfDay(false);
-            AddError("End of Day Complete!");
+            // Disabled first, since the run's repaints (Application.DoEvents) would take a second click.
+            btnOk.Enabled = false;
+            if (CompleteEndOfDay(false))
+            {
+                AddError("End of Day Complete!");
+            }
             // The button is hidden so the run cannot be started twice from this screen.
             btnOk.Visible = false;
         }

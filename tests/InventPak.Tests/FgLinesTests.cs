@@ -262,7 +262,7 @@ namespace InventPak.Tests
     {
       int fid = Run("FG81");
       Skid(fid, 1, 40);
-      Sql($"INSERT INTO fg_line_lots (prod_line_id, fg_invent_id, rm_code, lot_no, user_name, start_date) SELECT id, {fid}, 'RM81', 818103, 'tester', GETDATE() FROM prod_line WHERE fg_invent_id = {fid}");
+      Sql($"INSERT INTO fg_line_lots (prod_line_id, fg_invent_id, rm_code, lot_no, user_name, start_date) SELECT id, {fid}, 'RM81', 818103, 'tester', DATEADD(minute, -1, GETDATE()) FROM prod_line WHERE fg_invent_id = {fid}");   // drawn from first
       int inv = Int("SELECT id FROM invent WHERE lot_no = 818101");
       Sql($"INSERT INTO invent_detail (invent_id, skid_no, recvd_date, cases, cases_left, wgt_left, net_weight, to_prod) VALUES ({inv}, 2, GETDATE(), 10, 0, 0, 50, 1)");
       int det2 = Int($"SELECT id FROM invent_detail WHERE invent_id = {inv} AND skid_no = 2");
@@ -275,6 +275,7 @@ namespace InventPak.Tests
         Ui.Answer(d =>
         {
           grid = (DataTable)Ui.Get<RadGridView>(d, "grdUsers").DataSource;
+          d.BeginInvoke((MethodInvoker)Ui.Get<RadButton>(d, "btnOk").PerformClick);   // pressed again while the run repaints
           Ui.Press("Run")(d);
           errors = Ui.Get<RadTextBox>(d, "txtErrors").Text;
           Ui.Press("Back")(d);
@@ -291,6 +292,31 @@ namespace InventPak.Tests
       Assert.Equal(20, Int($"SELECT wgt_left FROM invent_detail WHERE id = {det2}"));                     // returned to the cooler
       Assert.Equal(0, Int($"SELECT count(*) FROM prod_line WHERE line_no = {Line}"));
       Assert.Equal(1, Int($"SELECT count(*) FROM fg_invent WHERE id = {fid} AND export_flag = 1"));
+    }
+
+    [Fact]
+    public void EndOfDayDrawsEachMaterialOnceFromItsRunsOldestLot()
+    {
+      Sql("INSERT INTO bom_detail (fg_code, rm_code, rm_qty, unit_desc, fg_weight) VALUES ('FG81', 'RM82', 5, 'lb', 12.5)");
+      Sql($"UPDATE invent SET item_code = 'RM82' WHERE id = {Lot(818104, 100)}");
+      Lot(818105, 100);
+      int fid = Run("FG81");   // RM81 from 818101, then 818102; RM82 from 818104
+      foreach (string lot in new[] { "'RM81', 818102, DATEADD(minute, 1, GETDATE())", "'RM82', 818104, GETDATE()" })
+        Sql($"INSERT INTO fg_line_lots (prod_line_id, fg_invent_id, rm_code, lot_no, start_date, user_name) SELECT id, {fid}, {lot}, 'tester' FROM prod_line WHERE fg_invent_id = {fid}");
+      Run("FG82", 818105);     // RM81 from 818105
+      Global.userList.Add(new UserInfo(2, "O'Neil", false));
+      Ui.Run(() =>
+      {
+        using (var f = new frmEndOfDay())
+        {
+          f.Show();
+          Ui.Call(f, "btnOk_Click", null, EventArgs.Empty);
+          f.Close();
+        }
+      });
+      Assert.Equal(new[] { 80, 100, 95, 80 }, new[] { 818101, 818102, 818104, 818105 }.Select(lot =>
+        Int($"SELECT wgt_left FROM invent_detail WHERE invent_id = (SELECT id FROM invent WHERE lot_no = {lot})")));
+      Assert.Equal("O'Neil", Sql("SELECT max(eod_user) FROM journal WHERE fg_code = 'FG81'"));
     }
   }
 }

@@ -63,9 +63,9 @@ namespace NorleRio
 				try {
 					while (xmlIn.Read()) {
 						if (xmlIn.NodeType == XmlNodeType.Element) {
-							if (xmlIn.Name == "add") {
-								// Only "add" elements anywhere in the file are read; a repeated
-								// key keeps the last value seen.
+							if (xmlIn.Name == "add" && xmlIn.GetAttribute("key") != null) {
+								// Only "add" elements with a key anywhere in the file are read; a
+								// repeated key keeps the last value seen.
 								this._list[xmlIn.GetAttribute("key")] = xmlIn.GetAttribute("value");
 							}
 						}
@@ -73,12 +73,12 @@ namespace NorleRio
 	                xmlIn.Close();
                 }
                 catch {
-                    // A file that fails to parse is closed and deleted, so the next Save writes a
-                    // fresh file from the current list.
+                    // A file that fails to parse is closed and kept under the next free name_N,
+                    // so the next Save writes a fresh file from the current list.
                     try
                     {
                         xmlIn.Close();
-                        File.Delete(filePath);
+                        myFile.Move(filePath, filePath, true);
                     }
                     catch
                     { }
@@ -203,9 +203,9 @@ namespace NorleRio
             return dtResult;
         }
 		public int GetKeyDefault(string key, int defValue){
-			int iResult = 0;
+			int iResult = defValue;
 			try{
-				// On a parse failure this returns 0, not defValue.
+				// On a parse failure this returns defValue.
 				iResult = Convert.ToInt32(GetKeyDefault(key, defValue.ToString()));
 			}
 			catch{
@@ -213,7 +213,7 @@ namespace NorleRio
 			return iResult;
 		}
 		public double GetKeyDefault(string key, double defValue){
-			double dResult = 0.0;
+			double dResult = defValue;
 			try{
 				// The default is written with the current culture's ToString, so the decimal
 				// separator depends on the machine's locale.

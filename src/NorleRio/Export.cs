@@ -12,13 +12,14 @@ namespace NorleRio
   {
     /// <summary>
     /// Exports a DataTable to a File in form CSV in the given Path, a trailing \ is added when missing,
-    /// the name of the created file is returned.
+    /// the name of the created file is returned, or null if it could not be written.
     /// </summary>
     public static String ExportCSV(DataTable data, String aPath)
     {
-      // GetTempFileName creates an empty .tmp file in the temp folder that stays there; only its
+      // GetTempFileName creates an empty .tmp file in the temp folder, deleted at once; only its
       // random base name is used here.
       String tmpName = System.IO.Path.GetTempFileName();
+      myFile.Delete(tmpName);
       String retval;
       Int32 colCount;
       String strOut;
@@ -63,8 +64,8 @@ namespace NorleRio
           }
         }
       }
-      catch { }
-      // Only the file name is returned, not the folder, and it is returned even if writing failed.
+      catch { retval = null; }
+      // Only the file name is returned, not the folder; null if writing failed.
       return retval;
     }
   }

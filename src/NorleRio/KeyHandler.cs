@@ -112,6 +112,7 @@ namespace NorleRio
 				timer.Enabled = false;
         timer.Stop();
         
+				lock (this)
 				if (Barcode != string.Empty)
           {
             // Events run on the UI thread through the form, since the timer and serial callbacks
@@ -126,6 +127,7 @@ namespace NorleRio
 				string s = serialPort.ReadExisting();
 				bool fromSerial = true;
 				
+				lock (this)
 				foreach (char ch in s)
 				{
 					// Characters after the carriage return in the same read are dropped.
@@ -142,7 +144,7 @@ namespace NorleRio
         // Restarting the one-shot timer on each read means it only fires once the data goes quiet.
         if (fromSerial)
         {
-          timer.Enabled = true;
+          timer.Stop();
           timer.Start();
         }
 			}

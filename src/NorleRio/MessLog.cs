@@ -50,10 +50,14 @@ namespace NorleRio
       }
       fLogFileName = Path.GetFullPath(fLogFileName);
       fLogPath = Path.GetDirectoryName(fLogFileName);
-      // With one file per day the name gets a day suffix, so OverWrite is handled later in
-      // checkDateChange when the day changes.
+      // With one file per day the name gets a day suffix; OverWrite clears a file left from an
+      // earlier day here, and checkDateChange clears the next one when the day changes.
       if (OnePerDay)
+      {
         OpenFile = GetDtFileName();
+        if (OverWrite && myFile.Exists(OpenFile) && File.GetLastWriteTime(OpenFile).Date != DateTime.Today)
+          myFile.Delete(OpenFile);
+      }
       else
       {
         OpenFile = fLogFileName;

@@ -60,7 +60,7 @@ namespace NorleRio
 
     /// <summary>
     /// With mkUnique a _1, _2 suffix is added until the name is free; the returned name is the
-    /// target even if the move failed.
+    /// target, or the unchanged source name if the move failed.
     /// </summary>
     public static String Move(String fFilename, String tFilename, Boolean mkUnique, Boolean overwrite)
     {
@@ -71,21 +71,21 @@ namespace NorleRio
         while (Exists(tFilename))
         {
           // tmpName is taken once, so suffixes do not pile up, as in a_1 and then a_2.
-          tFilename = Path.GetDirectoryName(tFilename) + @"\" + tmpName + "_" + i++.ToString() + Path.GetExtension(tFilename);
+          tFilename = Path.Combine(Path.GetDirectoryName(tFilename), tmpName + "_" + i++.ToString() + Path.GetExtension(tFilename));
         }
       }
       try
       {
         if (overwrite)
         {
-          if (File.Exists(tFilename))
+          if (File.Exists(tFilename) && File.Exists(fFilename))
           {
             File.Delete(tFilename);
           }
         }
         File.Move(fFilename, tFilename);
       }
-      catch { }
+      catch { tFilename = fFilename; }
       return tFilename;
     }
     public static Boolean Copy(String src, String dest)
@@ -117,7 +117,7 @@ namespace NorleRio
           String tName = System.IO.Path.GetFileNameWithoutExtension(retval);
           while (Exists(retval))
           {
-            retval = Path.GetDirectoryName(retval) + @"\" + tName + "_" + val++.ToString() + Path.GetExtension(retval);
+            retval = Path.Combine(Path.GetDirectoryName(retval), tName + "_" + val++.ToString() + Path.GetExtension(retval));
           }
           File.Copy(fFilename, retval);
         }

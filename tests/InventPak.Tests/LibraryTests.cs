@@ -14,8 +14,9 @@ namespace InventPak.Tests
     {
       DialogResult yes = DialogResult.None, no = DialogResult.None, input = DialogResult.None;
       string value = "old";
-      bool shown = false, hidden = false;
-      Ui.Answer(Ui.Press("Yes"), Ui.Press("No"), Ui.Press("OK", f => Ui.All(f).OfType<TextBox>().Single().Text = "typed"));
+      bool shown = false, hidden = false, fits = false;
+      Ui.Answer(Ui.Press("Yes"), Ui.Press("No"), Ui.Press("OK", f => Ui.All(f).OfType<TextBox>().Single().Text = "typed"),
+        Ui.Press("OK", f => fits = Ui.All(f).OfType<RadTextBox>().Single().Right <= f.ClientSize.Width));
       Ui.Run(() =>
       {
         yes = myMessageBox.Show("Delete?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -25,12 +26,15 @@ namespace InventPak.Tests
         shown = notice.Visible;
         myMessageBox.Hide();
         hidden = !notice.Visible;
+        string note = "";
+        myMessageBox.GetInput("Note", "Note", new System.Drawing.Size(400, 100), ref note);
       });
       Assert.Equal(DialogResult.Yes, yes);
       Assert.Equal(DialogResult.No, no);
       Assert.Equal(DialogResult.OK, input);
       Assert.Equal("typed", value);
       Assert.True(shown && hidden);
+      Assert.True(fits);
     }
 
     [Fact]

@@ -35,9 +35,12 @@ namespace InventPak.Tests
       Assert.Equal(3, again.RecLabels);
       Assert.Equal(new System.Drawing.Size(900, 700), again.RecScreenSize);
 
+      File.WriteAllText(file, "<configuration><add value=\"x\" /><add key=\"Rec Labels\" value=\"5\" /></configuration>");
+      Assert.Equal(5, new Settings(file).RecLabels);
       File.WriteAllText(file, "<configuration><add key=\"Rec Labels\" value=\"5\"");
       Assert.Equal(1, new Settings(file).RecLabels);
       Assert.False(File.Exists(file));
+      Assert.Contains("value=\"5\"", File.ReadAllText(Path.Combine(Path.GetDirectoryName(file), "InventPak_1.config")));
     }
 
     [Fact]
@@ -57,6 +60,13 @@ namespace InventPak.Tests
       string[] lines = File.ReadAllLines(day);
       Assert.Contains(lines, l => l.EndsWith(" - four"));
       Assert.EndsWith(" - done", lines.Last());
+
+      // A restart the same day appends; one a week later starts the day's file afresh.
+      new MessLog(Path.Combine(dir, "m.log"), true).Flush("again");
+      Assert.Contains(File.ReadAllLines(day), l => l.EndsWith(" - four"));
+      File.SetLastWriteTime(day, DateTime.Now.AddDays(-7));
+      new MessLog(Path.Combine(dir, "m.log"), true).Flush("next week");
+      Assert.EndsWith(" - next week", File.ReadAllLines(day).Single());
     }
 
     [Fact]
@@ -71,6 +81,7 @@ namespace InventPak.Tests
       string name = Export.ExportCSV(t, dir);
       Assert.EndsWith(".csv", name);
       Assert.Equal(new[] { "lot,item", "100001,ROMAINE", "100002," }, File.ReadAllLines(Path.Combine(dir, name)));
+      Assert.Null(Export.ExportCSV(t, Path.Combine(dir, "missing")));
     }
 
     [Fact]
@@ -85,6 +96,21 @@ namespace InventPak.Tests
       Assert.Equal("B", File.ReadAllText(Path.Combine(dir, "b_1.txt")));
       Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "b_2.txt")));
       Assert.False(File.Exists(a));
+      Assert.Equal(a, myFile.Move(a, b, false, true));
+      Assert.Equal("B", File.ReadAllText(b));
+
+      string cwd = Environment.CurrentDirectory;
+      try
+      {
+        Environment.CurrentDirectory = dir;
+        Assert.Equal("b_3.txt", myFile.BackUp("b.txt"));
+        Assert.Equal("b_4.txt", myFile.Move("b_3.txt", "b.txt", true));
+        Assert.Equal("B", File.ReadAllText(Path.Combine(dir, "b_4.txt")));
+      }
+      finally
+      {
+        Environment.CurrentDirectory = cwd;
+      }
     }
 
     [Fact]

@@ -40,6 +40,7 @@ namespace NorleRio.Library
             if (myMessform != null)
             {
                 myMessform.Hide();
+                myMessform.Dispose();
                 myMessform = null;
             }
         }
@@ -147,6 +148,7 @@ namespace NorleRio.Library
 
                 myMessform.ShowInTaskbar = false;
                 myMessform.Font = new Font("Segoe UI", 14f, FontStyle.Regular);
+                myMessform.Disposed += (s, e) => ((Form)s).Font.Dispose();
                 myMessform.Text = title;
                 myMessform.ControlBox = false;
 
@@ -301,9 +303,9 @@ namespace NorleRio.Library
                             ((RadTextBoxBase)c).Multiline = true;
                         }
                         h = c.Top + c.Height;
-                        // The text box always sits at Left 15 and is 270 wide, so the form is at
-                        // least 285 wide in input modes.
-                        w = Math.Max(270 + 15, w);
+                        // The text box always sits at Left 15 and is 270 wide unless a size is
+                        // given, so the form is at least its width plus 15 in input modes.
+                        w = Math.Max(c.Width + 15, w);
                         r = w;
                     }
 

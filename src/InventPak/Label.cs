@@ -64,7 +64,19 @@ namespace InventPak
       Label.smallFont      = new Font("Arial", 25, FontStyle.Regular);
       Label.smallFontBold  = new Font("Arial", 25, FontStyle.Bold);
       Label.listFont       = new Font("Arial", 12, FontStyle.Regular);
-			pd.Print();
+      try
+      {
+        pd.Print();
+      }
+      finally
+      {
+        // Print has drawn and sent every page by now, so the document and fonts can go.
+        pd.Dispose();
+        Label.defaultFont.Dispose();
+        Label.smallFont.Dispose();
+        Label.smallFontBold.Dispose();
+        Label.listFont.Dispose();
+      }
     }
 
     public static void FGListing(String name, String printerName)
@@ -162,7 +174,7 @@ namespace InventPak
     {
       System.Drawing.Drawing2D.GraphicsState state = eArgs.Graphics.Save();
       eArgs.Graphics.ScaleTransform(textScale, textScale);
-			eArgs.Graphics.DrawString(String.Format(s, args), defaultFont, Brushes.Black,
+			eArgs.Graphics.DrawString(args.Length == 0 ? s : String.Format(s, args), defaultFont, Brushes.Black,
 																(float) (leftMargin + x), (float) (topMargin + y), new StringFormat());
       eArgs.Graphics.Restore(state);
     }
@@ -171,7 +183,7 @@ namespace InventPak
     {
       System.Drawing.Drawing2D.GraphicsState state = eArgs.Graphics.Save();
       eArgs.Graphics.ScaleTransform(textScale, textScale);
-      eArgs.Graphics.DrawString(String.Format(s, args), font, Brushes.Black,
+      eArgs.Graphics.DrawString(args.Length == 0 ? s : String.Format(s, args), font, Brushes.Black,
                                 (float) (leftMargin + x), (float) (topMargin + y), new StringFormat());
       eArgs.Graphics.Restore(state);
     }
@@ -199,6 +211,7 @@ namespace InventPak
 
         Image img    = Bc.Encode(BarcodeLib.TYPE.CODE128, data, width, height);
         eArgs.Graphics.DrawImage(img, new Point(Label.leftMargin + x, Label.topMargin + y));
+        img.Dispose();
 
       }
       catch (Exception Excp)

@@ -15,7 +15,8 @@ namespace InventPak
 
     private static void ActivateApp(String processName)
     {
-      Process[] p = Process.GetProcessesByName(processName);
+      int self = Process.GetCurrentProcess().Id;
+      Process[] p = Process.GetProcessesByName(processName).Where(x => x.Id != self).ToArray();
 
       if (p.Count() > 0)
       {
@@ -47,8 +48,8 @@ namespace InventPak
         else
         {
           myMessageBox.Show("Another instance of " + Application.ProductName +" is already running.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-          // Brings to the front the first process whose name equals ProductName, which only works
-          // if the exe name matches.
+          // Brings to the front the first other process whose name equals ProductName, which only
+          // works if the exe name matches.
           ActivateApp(Application.ProductName);
         }
       }

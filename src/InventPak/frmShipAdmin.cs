@@ -149,8 +149,8 @@ namespace InventPak {
             else {
                 e.NodeElement.ContentElement.Font = grdFont;
             }
-            // Each row is drawn 10 pixels taller than its measured content.
-            e.NodeElement.ContentElement.Size = new Size(e.NodeElement.ContentElement.Size.Width, e.NodeElement.ContentElement.Size.Height + 10);
+            // Each row is drawn 10 pixels taller than the tree's item height.
+            e.NodeElement.ContentElement.Size = new Size(e.NodeElement.ContentElement.Size.Width, trvShip.ItemHeight + 10);
             if (e.Node.Expanded) {
                 e.NodeElement.ExpanderElement.SignImage = Properties.Resources.Small_227;
             }
@@ -288,7 +288,7 @@ namespace InventPak {
                         bool doClose = true;
                         // A short item needs a second, explicit confirmation before it is closed.
                         if (si.Cases < si.Ordered) {
-                            doClose = myMessageBox.Show(String.Format("FG '{0}' has {2} cases and requires {1} cases\r\nDo you want to close this item anyways?", si.FGCode, si.Cases, si.Ordered),
+                            doClose = myMessageBox.Show(String.Format("FG '{0}' has {1} cases and requires {2} cases\r\nDo you want to close this item anyways?", si.FGCode, si.Cases, si.Ordered),
                                                         "Warning!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
                         }
                         if (doClose) {
@@ -535,7 +535,7 @@ namespace InventPak {
                 }
             }
             catch (Exception ex) {
-                myMessageBox.Show("refresh Timer excp: {0}", ex.Message);
+                myMessageBox.Show(String.Format("refresh Timer excp: {0}", ex.Message));
             }
             finally {
                 s.Close();
@@ -548,7 +548,7 @@ namespace InventPak {
             btnApplyChanges.Enabled = false;
             frmShipping.ApplyOrderChanges(tmrHide);
             checkRefreshFlag = true;
-            frmShipping.RefreshTree(trvShip, lblUserList, -1, -1);
+            frmShipping.RefreshTree(trvShip, lblUserList, -1, -1, true);
             btnApplyChanges.Enabled = true;
         }
 

@@ -79,7 +79,7 @@ namespace InventPak
                 {
                     // All-orders mode lists ship rows flagged open by ApplyOrderChanges, shipped
                     // or not, newest order first. Otherwise only unshipped rows are listed.
-                    orderSql = string.Format("SELECT order_no, shipped FROM ship WHERE ship.open_flag = 1 GROUP BY order_no, shipped ORDER BY order_no DESC");  
+                    orderSql = string.Format("SELECT order_no, MIN(CASE WHEN shipped IS NULL THEN 0 ELSE 1 END) As shipped FROM ship WHERE ship.open_flag = 1 GROUP BY order_no ORDER BY order_no DESC");  
                 }
                 else
                 {
@@ -325,15 +325,17 @@ namespace InventPak
                     // one ship_detail row per skid per ship item.
                     if (stmt.DoSQLFormat("SELECT id FROM ship_detail WHERE ship_id = {0} and fg_detail_id = {1}", sid, fgdId))
                     {
+                        newId = stmt.ifetch("id");
                         // Passed as an expression so the stored count grows by casesLeft in the
                         // database rather than being overwritten.
                         sql.Add("cases", "cases + " + casesLeft.ToString(), false);
-                        stmt.DoSQL(sql.BuildUpdate("UPDATE ship_detail with (rowlock)", string.Format("WHERE id = {0}", stmt.ifetch("id"))));
+                        stmt.DoSQL(sql.BuildUpdate("UPDATE ship_detail with (rowlock)", string.Format("WHERE id = {0}", newId)));
                     }
                     else
                     {
                         sql.Add("cases", casesLeft);
-                        stmt.DoSQL(sql.BuildInsert("INSERT INTO ship_detail"));
+                        stmt.DoSQL(sql.BuildInsert("INSERT INTO ship_detail") + "; SELECT SCOPE_IDENTITY() As id");
+                        newId = stmt.ifetch("id");
                     }
 
                     stmt.DoSQLFormat("SELECT cases_left FROM fg_detail WHERE id = {0}", fgdId);
@@ -366,18 +368,11 @@ namespace InventPak
 
                     ShowMessage(tmrHide, string.Format("Added {1} Cases to FG Code '{0}'", fgCode, casesLeft), scanned, 0);
 
-                    // When the item closes, the ship id is returned. Otherwise the result is the
-                    // latest identity value of ship_detail. Callers pass it to RefreshTree as a
-                    // level-2 id.
+                    // The result is the id of this skid's ship_detail row, whether or not the
+                    // item closes. Callers pass it to RefreshTree as a level-2 id.
                     if (closeItem)
                     {
                         CloseItem(sid, orderNo, fgCode, sumCases + casesLeft);
-                        newId = sid;
-                    }
-                    else
-                    {
-                        stmt.DoSQL("SELECT IDENT_CURRENT('ship_detail') as sid");
-                        newId = stmt.ifetch("sid");
                     }
                 }
             }
@@ -600,8 +595,8 @@ namespace InventPak
         private void trvShip_NodeFormatting(object sender, TreeNodeFormattingEventArgs e)
         {
             e.NodeElement.ContentElement.Font = this.grdFont;
-            // Each node's content is 10 pixels taller than its measured size.
-            e.NodeElement.ContentElement.Size = new Size(e.NodeElement.ContentElement.Size.Width, e.NodeElement.ContentElement.Size.Height + 10);
+            // Each node's content is 10 pixels taller than the tree's item height.
+            e.NodeElement.ContentElement.Size = new Size(e.NodeElement.ContentElement.Size.Width, this.trvShip.ItemHeight + 10);
 
             if (e.Node.Expanded)
             {
@@ -1193,7 +1188,7 @@ namespace InventPak
             }
             catch (Exception e)
             {
-                myMessageBox.Show("ApplyChanges() excp: {0}", e.Message);
+                myMessageBox.Show(string.Format("ApplyChanges() excp: {0}", e.Message));
             }
             finally
             {
@@ -1228,7 +1223,7 @@ namespace InventPak
             }
             catch (Exception excp)
             {
-                myMessageBox.Show("refresh Timer excp: {0}", excp.Message);
+                myMessageBox.Show(string.Format("refresh Timer excp: {0}", excp.Message));
             }
             finally
             {

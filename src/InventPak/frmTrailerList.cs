@@ -70,7 +70,7 @@ namespace InventPak
             {
                 // The scroll bars are made 25 pixels wider and taller than their default size.
                 this.trvTrailers.TreeViewElement.VScrollBar.MinSize = new System.Drawing.Size(this.trvTrailers.TreeViewElement.VScrollBar.Size.Width + 25, this.trvTrailers.TreeViewElement.VScrollBar.Size.Height);
-                this.trvTrailers.TreeViewElement.HScrollBar.MinSize = new System.Drawing.Size(this.trvTrailers.TreeViewElement.VScrollBar.Size.Width, this.trvTrailers.TreeViewElement.VScrollBar.Size.Height + 25);
+                this.trvTrailers.TreeViewElement.HScrollBar.MinSize = new System.Drawing.Size(this.trvTrailers.TreeViewElement.HScrollBar.Size.Width, this.trvTrailers.TreeViewElement.HScrollBar.Size.Height + 25);
                 gridFont = new Font(this.trvTrailers.Font.Name, this.trvTrailers.Font.Size);
                 RefreshTrailerList(-1, -1);
                 EnableButtons(0);
@@ -244,7 +244,7 @@ namespace InventPak
         {
             e.NodeElement.ContentElement.Font = gridFont;
             e.NodeElement.ContentElement.Size = new System.Drawing.Size(e.NodeElement.ContentElement.Size.Width,
-                e.NodeElement.ContentElement.Size.Height + 10);
+                this.trvTrailers.ItemHeight + 10);
             switch (e.Node.Level)
             {
                 case 1:

@@ -200,6 +200,7 @@ namespace InventPak.Tests
         Ui.Call(f, "btnCloseItem_Click", null, EventArgs.Empty);
       });
       Assert.Equal(40, Left(1));
+      Assert.Equal(0, Int("SELECT count(*) FROM fg_detail d JOIN fg_invent f ON f.id = d.fg_invent_id WHERE f.seq_no = 990101 AND d.shipped IS NOT NULL"));
       Assert.Equal(0, Int($"SELECT count(*) FROM ship_detail WHERE ship_id = {sid}"));
       Assert.Contains("has 0 cases and requires 60 cases", notes[0]);
       Assert.Equal(1, Int($"SELECT count(*) FROM ship WHERE id = {sid} AND shipped = 1 AND cases = 0"));
@@ -275,6 +276,8 @@ namespace InventPak.Tests
         Ui.Call(f, "btnUpdateFDS_Click", null, EventArgs.Empty);
         Ui.Answer(Ui.Note(notes, "Yes"));
         Ui.Call(f, "btnCheckOrders_Click", null, EventArgs.Empty);
+        Ui.Call(f, "btnApplyChanges_Click", null, EventArgs.Empty);
+        Pick(trv, 1, "FG92");                                          // still listed after Apply Changes
       });
       Assert.Equal(15, Left(1));
       Assert.Equal(25, Int($"SELECT cases FROM ship WHERE id = {sid}"));
@@ -289,6 +292,7 @@ namespace InventPak.Tests
     public void AdminAddsSkidsClosesDeletesAndUndoesOrder()
     {
       int sid = Open("SO901");
+      var notes = new List<string>();
       On(() => new frmShipAdmin(), (f, trv) =>
       {
         foreach (string bc in new[] { "499010101", "499010102" })   // the chosen item takes them, past its 60
@@ -299,8 +303,9 @@ namespace InventPak.Tests
         }
         Assert.Equal(80, Int($"SELECT cases FROM ship WHERE id = {sid}"));
         Pick(trv, 1, "FG92");
-        Ui.Answer(Ui.Press("Yes"), Ui.Press("Yes"));
+        Ui.Answer(Ui.Press("Yes"), Ui.Note(notes, "Yes"));
         Ui.Call(f, "btnCloseItem_Click", null, EventArgs.Empty);
+        Assert.Contains("has 0 cases and requires 40 cases", notes[0]);
         Assert.Equal(1, Int("SELECT count(*) FROM ship WHERE order_no = 'SO901' AND fg_code = 'FG92' AND shipped = 1"));
         Pick(trv, 2, "2 Time:");
         Ui.Answer(Ui.Press("Yes"));

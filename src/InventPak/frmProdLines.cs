@@ -298,7 +298,7 @@ namespace InventPak
         #region User Interface Stuff
         /// <summary>
         /// Closed runs and the skids under them are drawn in red, open ones in the tree's colour. Font
-        /// and extra height are set again on each formatting pass.
+        /// and height (10 pixels over the item height) are set again on each formatting pass.
         /// </summary>
         private void trvTrailers_NodeFormatting(object sender, TreeNodeFormattingEventArgs e)
         {
@@ -320,7 +320,7 @@ namespace InventPak
             }
 
             e.NodeElement.ContentElement.Font = grdFont;
-            e.NodeElement.ContentElement.Size = new Size(e.NodeElement.ContentElement.Size.Width, e.NodeElement.ContentElement.Size.Height + 10);
+            e.NodeElement.ContentElement.Size = new Size(e.NodeElement.ContentElement.Size.Width, e.Node.TreeView.ItemHeight + 10);
 
             if (e.Node.Expanded)
                 ((ExpanderItem)e.NodeElement.ExpanderElement).SignImage = global::InventPak.Properties.Resources.Small_227;

@@ -238,7 +238,8 @@ namespace InventPak
 
         /// <summary>
         /// Node Tags are cast by depth, so each level must hold the matching info type: POInfo at
-        /// 1, LotInfo at 2, DetailInfo at 3. Level 0 trailers are never coloured.
+        /// 1, LotInfo at 2, DetailInfo at 3. Level 0 trailers are never coloured; rows not yet
+        /// received keep the tree's colour.
         /// </summary>
         private void trvTrailers_NodeFormatting(object sender, TreeNodeFormattingEventArgs e)
         {
@@ -252,16 +253,22 @@ namespace InventPak
                     // Received rows are shown in green.
                     if (pi.RecvdFlag)
                         e.NodeElement.ContentElement.ForeColor = System.Drawing.Color.Green;
+                    else
+                        e.NodeElement.ContentElement.ResetValue(LightVisualElement.ForeColorProperty, ValueResetFlags.Local);
                     break;
                 case 2:
                     LotInfo li = (LotInfo)e.Node.Tag;
                     if (li.RecvdFlag)
                         e.NodeElement.ContentElement.ForeColor = System.Drawing.Color.Green;
+                    else
+                        e.NodeElement.ContentElement.ResetValue(LightVisualElement.ForeColorProperty, ValueResetFlags.Local);
                     break;
                 case 3:
                     DetailInfo di = (DetailInfo)e.Node.Tag;
                     if (di.RecvdFlag)
                         e.NodeElement.ContentElement.ForeColor = System.Drawing.Color.Green;
+                    else
+                        e.NodeElement.ContentElement.ResetValue(LightVisualElement.ForeColorProperty, ValueResetFlags.Local);
                     break;
             }
             if (e.Node.Expanded)

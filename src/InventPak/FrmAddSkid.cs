@@ -41,12 +41,12 @@ namespace InventPak
         }
 
         /// <summary>
-        /// When the license box is showing, every scan is copied into it and enables Print before
-        /// the BACK and ENTER words are checked.
+        /// When the license box is showing, every scan other than the BACK and ENTER words is copied
+        /// into it and enables Print.
         /// </summary>
         private void BarcodeEvent(object sender, string Barcode)
         {
-            if (txtDoleLicense1.Visible)
+            if (txtDoleLicense1.Visible && Barcode != "BACK" && Barcode != "ENTER")
             {
                 txtDoleLicense1.Text = Barcode;
                 btnAddItem.Enabled = true;
@@ -128,8 +128,8 @@ namespace InventPak
                 else
                 {
                     // New Item
-                    GetItemPrefs();
                     txtCases.Text = "";
+                    GetItemPrefs();
                     SkidNo = GetFGSkidNo(stmt, fgInfo.Fid);
                 }
                 lblSkid.Text = "Skid No. " + SkidNo.ToString();
@@ -204,7 +204,7 @@ namespace InventPak
             return skidNo;
         }
 
-        private void AddItem()
+        private bool AddItem()
         {
             SqlStmt stmt = Global.GetStmt();
 
@@ -264,15 +264,17 @@ namespace InventPak
                 // ItemId of -1 means insert; any other value updates that fg_detail row.
                 SqlCmd = helper.BuildCmd("fg_detail", (ItemId == -1), string.Format("WHERE id = {0}", ItemId));
 
-                stmt.DoSQL(SqlCmd);
+                // An insert reads its new id in the same batch; SCOPE_IDENTITY() is this insert's id.
+                stmt.DoSQL(ItemId == -1 ? SqlCmd + "; SELECT SCOPE_IDENTITY() as invid" : SqlCmd);
+                // DoSQL reports a failed save in LastError instead of throwing.
+                if (stmt.LastError != string.Empty)
+                    throw new Exception(stmt.LastError);
 
                 int labelId = ItemId;
 
                 // If Inserting, Get the Inventory ID just entered...
                 if (labelId == -1)
                 {
-                    // @@IDENTITY is not reliable when using SQL Triggers.  Instead use IDENT_CURRENT('fg_detail')
-                    stmt.DoSQL("SELECT IDENT_CURRENT('fg_detail') as invid");
                     labelId = stmt.ifetch("invid");
                     // Prefs are saved only on insert, so this case count becomes the default that
                     // GetItemPrefs loads for the next new skid of this fg_code.
@@ -285,12 +287,13 @@ namespace InventPak
             catch (Exception Excp)
             {
                 RadMessageBox.Show("btnAddItem_Click() Excp: " + Excp.Message);
-
+                return false;
             }
             finally
             {
                 stmt.Close();
             }
+            return true;
         }
         /// <summary>
         /// Rebuilds the batch totals from every fg_detail row for fg.Fid and overwrites cases and
@@ -343,9 +346,9 @@ namespace InventPak
                 return;
             }
             Global.LastUserId = cboReceiver.SelectedIndex;
-            // AddItem catches its own errors, so the totals update and the OK result still run
-            // after a failed save.
-            AddItem();
+            // AddItem shows its own errors; a failed save keeps the form open.
+            if (!AddItem())
+                return;
             CalcSum(ItemId, fgInfo);
             DialogResult = DialogResult.OK;
         }

@@ -215,7 +215,7 @@ internal class Global
 			if (!schema[3].Equals("id", StringComparison.CurrentCultureIgnoreCase))
 				colList.Add(schema[3]);
 		}
-		// Also drops the first remaining column, so the list depends on the table's column order.
+		// Drops the header row that GetSchemasa puts first.
 		colList.RemoveAt(0);
 		return string.Join(",", colList.ToArray());
 	}
@@ -277,20 +277,20 @@ internal class Global
 			if (opCode > 0)
 			{
 				// Copies the detail row with every column except id so the database assigns the
-				// new id.
-				stmt.DoSQLFormat("INSERT INTO invent_detail SELECT {1} FROM invent_detail WHERE id = {0}", invDetId, invdetColumns);
-				// Read after the credit above, so the new skid's net weight is the original row's
-				// updated weight left.
-				stmt.DoSQLFormat("SELECT wgt_left FROM invent_detail WHERE id = {0}", invDetId);
-				double inNet = stmt.dfetch("wgt_left");
-				// IDENT_CURRENT reports the last identity for the table from any session, so it is
-				// read right after the insert.
-				stmt.DoSQL("SELECT IDENT_CURRENT('invent_detail') as invdetid");
+				// new id; SCOPE_IDENTITY() in the same batch is this insert's id.
+				stmt.DoSQLFormat("INSERT INTO invent_detail SELECT {1} FROM invent_detail WHERE id = {0}; SELECT SCOPE_IDENTITY() as invdetid", invDetId, invdetColumns);
 				int invDetNewId = stmt.ifetch("invdetid");
+				// What came back goes on the new skid alone, so the original row gives back the
+				// credit above (no cases in weight mode) and the new skid holds just that amount.
+				double inNet = frm.CaseType ? (inWgt / inCases) * frm.AmountSent : inWgt * frm.AmountSent / 100;
+				int casesBack = frm.CaseType ? frm.AmountSent : 0;
+				stmt.DoSQLFormat("UPDATE invent_detail SET wgt_left = wgt_left - {1}, cases_left = cases_left - {2} WHERE id = {0}", invDetId, inNet, casesBack);
 				// Skid numbers run one past the highest already on this lot.
 				int skidNo = GetSkidNo(stmt, invId);
 				fh.Clear();
 				fh.Add("net_weight", inNet);
+				fh.Add("wgt_left", inNet);
+				fh.Add("cases_left", casesBack);
 				fh.Add("skid_no", skidNo);
 				fh.Add("op_code", opCode);
 				stmt.DoSQL(fh.BuildUpdate("UPDATE invent_detail", string.Format("WHERE id = {0}", invDetNewId)));

@@ -202,12 +202,11 @@ namespace InventPak
                 
                 // The insert flag is true only when TrailerId is -1. The WHERE clause names the
                 // row being edited.
-                z.DoSQLFormat(z1.BuildCmd("trailer", TrailerId == -1, string.Format("WHERE id = {0}", TrailerId)));
+                // An insert reads its new id in the same batch: SCOPE_IDENTITY() is this insert's
+                // id, so the caller can read the new id from TrailerId.
+                z.DoSQLFormat(z1.BuildCmd("trailer", TrailerId == -1, string.Format("WHERE id = {0}", TrailerId)) + (TrailerId == -1 ? "; SELECT SCOPE_IDENTITY() as trlid" : ""));
                 if (TrailerId == -1)
                 {
-                    // IDENT_CURRENT returns the last identity value generated for the trailer
-                    // table, so the caller can read the new id from TrailerId.
-                    z.DoSQL("SELECT IDENT_CURRENT('trailer') as trlid");
                     TrailerId = z.ifetch("trlid");
                 }
                 // DialogResult is set only here. An early return or an exception keeps the dialog

@@ -87,10 +87,10 @@ namespace InventPak
 
                         if (ProdLineId != -1)
                         {
-                            // This picks the latest start_date for the raw material across all
+                            // This picks the latest start_date for the raw material on this line's
                             // fg_line_lots rows. It runs only when the caller passed an existing
                             // production line.
-                            if (s2.DoSQLFormat("SELECT TOP 1 fll.lot_no FROM fg_line_lots As fll LEFT JOIN prod_line As pl ON pl.id = fll.prod_line_id WHERE fll.rm_code = '{0}' ORDER BY fll.start_date DESC", SqlEscape(rmCode)))
+                            if (s2.DoSQLFormat("SELECT TOP 1 fll.lot_no FROM fg_line_lots As fll LEFT JOIN prod_line As pl ON pl.id = fll.prod_line_id WHERE fll.rm_code = '{0}' and pl.line_no = {1} ORDER BY fll.start_date DESC", SqlEscape(rmCode), LineNo))
                             {
                                 recentLotNo = s2.fetch("lot_no");
                             }
@@ -276,19 +276,15 @@ namespace InventPak
                     // The value is a SQL Server sequence expression, not a literal value.
                     sqlH.Add("seq_no", "NEXT VALUE FOR fg_sequence", false);
                     sqlH.Add("use_by_date", dtpUseByDate.Value.Date);
-                    s.DoSQL(sqlH.BuildInsert("INSERT INTO fg_invent"));
-
-                    // IDENT_CURRENT returns the last identity for the table from any session, so
-                    // it is read straight after the insert.
-                    s.DoSQL("SELECT IDENT_CURRENT('fg_invent') as fid");
+                    // SCOPE_IDENTITY() in the insert's batch is this insert's id.
+                    s.DoSQL(sqlH.BuildInsert("INSERT INTO fg_invent") + "; SELECT SCOPE_IDENTITY() as fid");
                     FGInventId = s.ifetch("fid");
 
                     sqlH.Clear();
                     sqlH.Add("line_no", LineNo);
                     sqlH.Add("fg_invent_id", FGInventId);
-                    s.DoSQL(sqlH.BuildInsert("INSERT INTO prod_line"));
-
-                    s.DoSQL("SELECT IDENT_CURRENT('prod_line') as plid");
+                    // SCOPE_IDENTITY() in the insert's batch is this insert's id.
+                    s.DoSQL(sqlH.BuildInsert("INSERT INTO prod_line") + "; SELECT SCOPE_IDENTITY() as plid");
                     ProdLineId = s.ifetch("plid");
                 }
                                 
@@ -296,7 +292,7 @@ namespace InventPak
                 string prevLotNos = s.fetch("lot_list");
 
                 List<string> allLotNos = new List<string>();
-                allLotNos.AddRange(prevLotNos.Split(','));
+                allLotNos.AddRange(prevLotNos.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
 
                 foreach (LotCode lc in lotCodes)
                 {

@@ -385,6 +385,7 @@ def translate_ddl(toks):
 class Translator:
     def __init__(self, cur, params):
         self.cur, self.params = cur, params   # params: dict or None
+        self.identity_table = None            # the batch's last INSERT target, for SCOPE_IDENTITY()
 
     def cols_no_identity(self, table):
         self.cur.execute("""SELECT attname FROM pg_attribute a LEFT JOIN pg_attrdef d
@@ -435,6 +436,10 @@ class Translator:
                 args = toks[i:]
             toks = [Tok('raw', 'SELECT * FROM'), name, Tok('op', '(')] + args + [Tok('op', ')')]
         if first == 'insert':
+            i = 2 if second == 'into' else 1
+            while i + 2 < len(toks) and toks[i + 1].t == '.':
+                i += 2
+            self.identity_table = toks[i].t.strip('[]"').lower()
             toks = self.insert_columns(toks)
         return render(self.expr_pass(toks))
 
@@ -553,8 +558,9 @@ class Translator:
                     out.append(Tok('id', 'coalesce'))
                     i += 1
                     continue
-                if w == 'scope_identity':
-                    out.append(Tok('raw', 'lastval()'))
+                if w == 'scope_identity':   # the identity of this batch's last INSERT, not another sequence's
+                    out.append(Tok('raw', "currval(pg_get_serial_sequence('%s', 'id'))" % self.identity_table
+                                   if self.identity_table else 'lastval()'))
                     i = close_of(toks, i + 1) + 1
                     continue
                 if w == 'count':   # SQL Server's count() is int

@@ -248,6 +248,8 @@ namespace InventPak.Tests
       Assert.True(s.tfetch("returned"));
       s.DoSQLFormat("SELECT id, skid_no, op_code, net_weight, skid_grower FROM invent_detail WHERE invent_id = {0} ORDER BY id DESC", lot);
       Assert.Equal(new object[] { 3, 905, 250.0, "GROWER G" }, new object[] { s.ifetch("skid_no"), s.ifetch("op_code"), s.dfetch("net_weight"), s.fetch("skid_grower") });
+      s.DoSQLFormat("SELECT sum(wgt_left) AS wgt FROM invent_detail WHERE invent_id = {0}", lot);
+      Assert.Equal(250.0, s.dfetch("wgt"));   // on the new skid only, not again on skid 2
       string file;
       Assert.Contains("RW:ROMAINE HEARTS", Printed(since, "905004", out file));
       Assert.Equal("190500403", Barcode(file));

@@ -144,7 +144,7 @@ namespace InventPak.Tests
       Assert.Equal(new[] { "(none)", "818101", "818102" }, offered);
       int fid = Int("SELECT id FROM fg_invent WHERE fg_code = 'FG81'");
       Assert.Equal(Global.CurrentSequence("fg_sequence"), Int($"SELECT seq_no FROM fg_invent WHERE id = {fid}"));
-      Assert.Equal("818102", Sql($"SELECT lot_list FROM fg_invent WHERE id = {fid}").ToString().Trim(','));
+      Assert.Equal("818102", Sql($"SELECT lot_list FROM fg_invent WHERE id = {fid}"));
       Assert.Equal(DateTime.Today.AddDays(10), (DateTime)Sql($"SELECT use_by_date FROM fg_invent WHERE id = {fid}"));
       Assert.Equal(1, Int($"SELECT count(*) FROM prod_line WHERE line_no = {Line} AND fg_invent_id = {fid}"));
       Assert.Equal(818102, Int($"SELECT lot_no FROM fg_line_lots WHERE fg_invent_id = {fid} AND rm_code = 'RM81'"));
@@ -216,20 +216,32 @@ namespace InventPak.Tests
     {
       int fid = Run("FG82");
       bool printable = true;
+      var notes = new List<string>();
       OnLine((f, trv) =>
       {
         Ui.Answer(d =>
         {
           printable = Ui.Get<RadButton>(d, "btnAddItem").Enabled;
           Ui.Get<RadTextBox>(d, "txtCases").Text = "8";
+          Ui.Call(d, "BarcodeEvent", null, "DZ1234567890123456789012");   // too long to save: said, form stays
+          Ui.Press("Print")(d);
           Ui.Call(d, "BarcodeEvent", null, "DZ123456789");          // licence scanned
           Ui.Press("Print")(d);
+        }, Ui.Note(notes));
+        Ui.Call(f, "btnAddSkid_Click", null, EventArgs.Empty);
+        Ui.Answer(d =>
+        {
+          Ui.Get<RadTextBox>(d, "txtCases").Text = "8";
+          Ui.Call(d, "BarcodeEvent", null, "DZ987654321");
+          Ui.Call(d, "BarcodeEvent", null, "ENTER");                // saved by the command barcode
         });
         Ui.Call(f, "btnAddSkid_Click", null, EventArgs.Empty);
       });
       Assert.False(printable);
-      Assert.Equal("123456789", Sql($"SELECT dole_license FROM fg_detail WHERE fg_invent_id = {fid}"));
-      Assert.Equal(100, Int($"SELECT wgt FROM fg_invent WHERE id = {fid}"));
+      Assert.Single(notes);
+      Assert.Equal("123456789", Sql($"SELECT dole_license FROM fg_detail WHERE fg_invent_id = {fid} AND skid_no = 1"));
+      Assert.Equal("987654321", Sql($"SELECT dole_license FROM fg_detail WHERE fg_invent_id = {fid} AND skid_no = 2"));
+      Assert.Equal(200, Int($"SELECT wgt FROM fg_invent WHERE id = {fid}"));
     }
 
     [Fact]

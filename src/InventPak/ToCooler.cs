@@ -259,15 +259,17 @@ internal class Global
 			fh.Clear();
 			// Clearing to_prod marks the cooler lot as no longer out on the floor.
 			fh.Add("to_prod", "null", false);
+			// What comes back, figured from the values read before the floor update.
+			double inNet = frm.CaseType ? (inWgt / inCases) * frm.AmountSent : inWgt * frm.AmountSent / 100;
 			if (frm.CaseType)
 			{
 				// The cooler is credited from the values read before the floor update, e.g. 400 /
 				// 20 * 5 = 100 lb back.
-				fh.Add("wgt_left", string.Format("wgt_left + {0}", (inWgt / inCases) * frm.AmountSent), false);
+				fh.Add("wgt_left", string.Format("wgt_left + {0}", inNet), false);
 				fh.Add("cases_left", string.Format("cases_left + {0}", frm.AmountSent), false);
 			}
 			else
-				fh.Add("wgt_left", string.Format("wgt_left + {0}", inWgt * frm.AmountSent / 100), false);
+				fh.Add("wgt_left", string.Format("wgt_left + {0}", inNet), false);
 			stmt.DoSQL(fh.BuildUpdate("UPDATE invent_detail", string.Format("WHERE id = {0}", invDetId)));
 			// create invent_detail -- being returned
 			GridViewDataRowInfo row = (GridViewDataRowInfo)frm.cboOpCode.SelectedItem;
@@ -282,7 +284,6 @@ internal class Global
 				int invDetNewId = stmt.ifetch("invdetid");
 				// What came back goes on the new skid alone, so the original row gives back the
 				// credit above (no cases in weight mode) and the new skid holds just that amount.
-				double inNet = frm.CaseType ? (inWgt / inCases) * frm.AmountSent : inWgt * frm.AmountSent / 100;
 				int casesBack = frm.CaseType ? frm.AmountSent : 0;
 				stmt.DoSQLFormat("UPDATE invent_detail SET wgt_left = wgt_left - {1}, cases_left = cases_left - {2} WHERE id = {0}", invDetId, inNet, casesBack);
 				// Skid numbers run one past the highest already on this lot.
